@@ -27,7 +27,7 @@ namespace Ixnevia
 					}
 				} catch (System.Exception e) {
 					if (onFileMoveError != null) {
-						onFileMoveError(e.Message.ToString());
+						onFileMoveError(e.Message);
 					}
 				}
 
