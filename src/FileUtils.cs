@@ -18,7 +18,7 @@ namespace Ixnevia
 		}
 
 		public void moveFile(string source, string destination) {
-			System.Threading.ThreadPool.QueueUserWorkItem((object objStateInfo) => {
+			ThreadPool.QueueUserWorkItem((object objStateInfo) => {
 				try {
 					DeleteFileIfExists(destination);
 					File.Move(source, destination);
